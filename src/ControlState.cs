@@ -1,0 +1,16 @@
+using System;
+/// <summary>
+/// The numbers are what gets serialized, so reordering or renumbering changes the meaning of saved
+/// states.
+/// </summary>
+[Serializable]
+public enum ControlState
+{
+    WaitingForFirstTouch = 0,
+    WaitingForSecondTouch = 1,
+    MovingCharacter = 2,
+    WaitingForMovement = 3,
+    ZoomingCamera = 4,
+    RotatingCamera = 5,
+    WaitingForNoFingers = 6,
+}
