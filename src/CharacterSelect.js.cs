@@ -13,11 +13,10 @@ public class CharacterSelect : MonoBehaviour
         // Picking happens when the left mouse button is released, not when it is pressed.
         if (Input.GetMouseButtonUp(0))
         {
-            var rayPos = Camera.main.ScreenPointToRay(Input.mousePosition);
-            var hit = new RaycastHit();
+            var ray = Camera.main.ScreenPointToRay(Input.mousePosition);
             // The ray stops at 100 units, so characters farther from the main camera can't be
             // picked.
-            if (Physics.Raycast(rayPos, out hit, (float)100))
+            if (Physics.Raycast(ray, out var hit, 100))
             {
                 // Collider names must be exactly Player1, Player2 or Player3. The choice is stored
                 // as 1, 2 or 3 under selectedPlayer, which CharacterSpawner reads.

@@ -34,10 +34,10 @@ public class SAVE : MonoBehaviour
     public virtual void Update()
     {
         var fwd = cam.transform.TransformDirection(Vector3.forward);
-        Debug.DrawRay(cam.transform.position, fwd * (float)range, Color.red);
+        Debug.DrawRay(cam.transform.position, fwd * range, Color.red);
         // A save needs both a ray hit on a save-tagged collider within range units and saveKey
         // held down. GetKey is true every frame the key is held, so OnSave repeats each frame.
-        if (Physics.Raycast(cam.transform.position, fwd, out hit, (float)range) && hit.collider.gameObject.CompareTag("save"))
+        if (Physics.Raycast(cam.transform.position, fwd, out hit, range) && hit.collider.gameObject.CompareTag("save"))
         {
             print("hitting");
             if (Input.GetKey(saveKey))
