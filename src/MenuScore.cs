@@ -33,13 +33,8 @@ public class MenuScore : MonoBehaviour
 		if (GUI.Button(new Rect(295f, 250f, 200f, 100f), "Main Menu"))
 		{
 			Application.LoadLevel(0);
-			// -1 is SleepTimeout.NeverSleep, so the screen stays on after returning to the menu.
-			Screen.sleepTimeout = -1;
+			Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		}
-	}
-
-	public MenuScore()
-	{
 	}
 
 	public virtual void Main()

@@ -132,10 +132,14 @@ namespace UnityEngine
 
     public static class Screen
     {
-        /// <summary>
-        /// -2 is SleepTimeout.SystemSetting, -1 SleepTimeout.NeverSleep.
-        /// </summary>
-        public static int sleepTimeout = -2;
+        public static int sleepTimeout = SleepTimeout.SystemSetting;
+    }
+
+    public static class SleepTimeout
+    {
+        public const int NeverSleep = -1;
+
+        public const int SystemSetting = -2;
     }
 
     public static class Debug

@@ -15,7 +15,7 @@ public class JobTests
         PlayerPrefs.DeleteAll();
         Application.loadedLevel = -1;
         Application.loadedLevelName = null;
-        Screen.sleepTimeout = -2;
+        Screen.sleepTimeout = SleepTimeout.SystemSetting;
         Console.SetOut(output);
     }
 
@@ -54,9 +54,9 @@ public class JobTests
     }
 
     [Theory]
-    [InlineData(100, 1, -2)]
-    [InlineData(600, 2, -2)]
-    [InlineData(300, 0, -1)]
+    [InlineData(100, 1, SleepTimeout.SystemSetting)]
+    [InlineData(600, 2, SleepTimeout.SystemSetting)]
+    [InlineData(300, 0, SleepTimeout.NeverSleep)]
     public void MenuScoreButtonsLoadTheirLevels(float x, int level, int sleepTimeout)
     {
         new GameObject("Menu").AddComponent<MenuScore>();
